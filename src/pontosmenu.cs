@@ -49,15 +49,15 @@ public class pontosmenu : MonoBehaviour
 
 	/// <summary>
 	/// Runs every frame. It splits the pts total into hundreds, tens and units digit objects. Only
-	/// 0 to 999 is covered; outside that range nothing is updated.
+	/// 0 to 999 is covered; outside that range every digit stays off.
 	/// </summary>
 	public virtual void Update()
 	{
 		this.resultado = PlayerPrefs.GetInt("pts");
+		// Every digit is turned off first, so each place shows only the new value's digit.
+		this.zerar();
 		if (this.resultado >= 0 && this.resultado <= 99)
 		{
-			// Each digit turns on its own object and turns off only the next digit up, so a
-			// display that moves by more than one step can leave the old digit visible.
 			this.c1.gameObject.SetActive(false);
 			this.c0.gameObject.SetActive(true);
 			this.dezenas(this.resultado);
