@@ -145,8 +145,8 @@ public class JobsTests
 	public void ThePointsDisplayShowsOneDigitInEachPlace()
 	{
 		string[] Digits() => this.scene.Active().Where(name => Regex.IsMatch(name, "^[cdu][0-9]$")).ToArray();
-		this.Run("set pts 40", "set pts 10");
-		Assert.Equal(new[] { "c0", "d1", "u0" }, Digits());
+		this.Run("set pts 43", "set pts 15");
+		Assert.Equal(new[] { "c0", "d1", "u5" }, Digits());
 		this.Run("set pts 347");
 		Assert.Equal(new[] { "c3", "d4", "u7" }, Digits());
 		this.scene.pontos.zerar();
