@@ -24,13 +24,12 @@ public class sombra : MonoBehaviour
 	/// </summary>
 	public virtual void OnTriggerEnter(Collider other)
 	{
-		bool j = true;
 		if (other.tag == "start")
 		{
 			// Both shadow objects are looked up only on the first start hit, because
 			// GameObject.Find returns only active objects and one of them is deactivated right
 			// after.
-			if (this.primeiracolisao == j)
+			if (this.primeiracolisao)
 			{
 				this.i = GameObject.Find("sombra2");
 				this.blob = GameObject.Find("blob");
