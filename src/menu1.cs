@@ -610,8 +610,4 @@ public class menu1 : MonoBehaviour
 		this.itensmenu.gameObject.SetActive(true);
 		this.race.gameObject.SetActive(true);
 	}
-
-    public virtual void Main()
-    {
-    }
 }

@@ -39,10 +39,6 @@ public class pontosmenu : MonoBehaviour
 	public bool calculou;
 	public int provisorio;
 
-	public pontosmenu()
-	{
-	}
-
 	public virtual void Start()
 	{
 	}
@@ -299,9 +295,5 @@ public class pontosmenu : MonoBehaviour
 		this.c7.gameObject.SetActive(false);
 		this.c8.gameObject.SetActive(false);
 		this.c9.gameObject.SetActive(false);
-    }
-
-    public virtual void Main()
-    {
     }
 }

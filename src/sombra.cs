@@ -49,8 +49,4 @@ public class sombra : MonoBehaviour
 			this.ativar++;
 		}
 	}
-
-    public virtual void Main()
-    {
-    }
 }
