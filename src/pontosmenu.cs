@@ -76,9 +76,8 @@ public class pontosmenu : MonoBehaviour
 		{
 			this.c4.gameObject.SetActive(false);
 			this.c3.gameObject.SetActive(true);
-			// From 300 upward the field itself is reduced, so later range checks in this same
-			// frame see the remainder. For example, 350 becomes 50, which then also matches the
-			// 0-99 branch and runs the tens update again with the same value.
+			// From 300 upward the field itself is reduced to the remainder below 100; the 0-99
+			// check has already run this frame, and no later check matches it.
 			this.resultado -= 300;
 			this.dezenas(this.resultado);
 		}
